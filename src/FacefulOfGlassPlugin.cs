@@ -15,7 +15,7 @@ namespace FacefulOfGlass
         {
         })]
 
-    [BepInPlugin("com.DorteTix.FacefulOfGlass", "FacefulOfGlass", "1.0.1")]
+    [BepInPlugin(modGuid, modName, modVer)]
 
     [NetworkCompatibility(CompatibilityLevel.EveryoneMustHaveMod, VersionStrictness.EveryoneNeedSameModVersion)]
 
