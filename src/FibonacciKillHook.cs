@@ -36,14 +36,14 @@ namespace FacefulOfGlass
             double outDiff = (inHealth - outHealth);
 
             //This stores the value of the (preDamageHealth - postDamageHealth) damage's perfect square check.
-            bool outDmgFibChk = MathHelpers.IsPerfectSquare(outDiff);
+            bool outDiffSquareChk = MathHelpers.IsPerfectSquare(outDiff);
 
             // Targets the hit already killed are skipped, so Suicide runs only on survivors and
             // each kill is logged once.
             if (self.alive) //Only act if the target survived the hit.
             {
                 //Logic check for the condition
-                if (inDmgFibChk == true && outDmgFibChk == true)
+                if (inDmgFibChk == true && outDiffSquareChk == true)
                 {
                     // body is read only while alive is true.
                     Debug.Log(self.body.GetDisplayName() + " was killed by Fibonacci with inDamage = " + inDamage.ToString("N0")+ ", and outDamage = " + outDiff.ToString("N0"));
